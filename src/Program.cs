@@ -28,6 +28,8 @@ namespace BeldeTorPLUS260E2
         {
             switch (name)
             {
+                case "addOperationBoard":
+                    return new BeldeTor100.addOperationBoard();
                 default:
                     return null;
             }
