@@ -28,6 +28,7 @@ namespace BeldeTorPLUS260E2
         {
             switch (name)
             {
+                case "TwOperationBoard": return new QuavoDex.TwOperationBoard();
                 default:
                     return null;
             }
