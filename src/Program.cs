@@ -30,6 +30,8 @@ namespace BeldeTorPLUS260E2
             {
                 case "addOperationBoard":
                     return new BeldeTor100.addOperationBoard();
+                case "TwOperationBoard":
+                    return new QuavoDex.TwOperationBoard();
                 default:
                     return null;
             }
