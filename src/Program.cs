@@ -28,6 +28,8 @@ namespace BeldeTorPLUS260E2
         {
             switch (name)
             {
+                case "OBoard1366B1S3": return new BeldeTorPLUS260E.OBoard1366B1S3();
+                case "addOB1366B1S3": return new BeldeTorPLUS260E.addOB1366B1S3();
                 default:
                     return null;
             }
