@@ -32,6 +32,10 @@ namespace BeldeTorPLUS260E2
                     return new BeldeTor100.addOperationBoard();
                 case "TwOperationBoard":
                     return new QuavoDex.TwOperationBoard();
+                case "OBoard1366B1S3":
+                    return new BeldeTorPLUS260E.OBoard1366B1S3();
+                case "addOB1366B1S3":
+                    return new BeldeTorPLUS260E.addOB1366B1S3();
                 default:
                     return null;
             }
