@@ -28,6 +28,7 @@ namespace BeldeTorPLUS260E2
         {
             switch (name)
             {
+                case "OB1366Pic": return new QuavoDexK.OB1366Pic();
                 default:
                     return null;
             }

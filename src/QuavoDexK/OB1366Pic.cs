@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Media;
 using System.Windows.Forms;
-using WMPLib;
 
 namespace QuavoDexK
 {
@@ -675,7 +674,12 @@ namespace QuavoDexK
                 picSEC = (playSEC / 1000) + " 秒/枚";
                 temp_picName = picName.Replace(".jpg", "");
                 picName = temp_picName;
-                PicSet();
+                // A changed mode sets the pictures below, once, with this interval: a second
+                // LoadAsync while the first is loading is dropped (.NET) or throws (Mono).
+                if (mot_Comb8 == configB.intComb8)
+                {
+                    PicSet();
+                }
             }
             else
             {
