@@ -36,6 +36,8 @@ namespace BeldeTorPLUS260E2
                     return new BeldeTorPLUS260E.OBoard1366B1S3();
                 case "addOB1366B1S3":
                     return new BeldeTorPLUS260E.addOB1366B1S3();
+                case "OB1366Pic":
+                    return new QuavoDexK.OB1366Pic();
                 default:
                     return null;
             }
