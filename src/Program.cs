@@ -28,6 +28,8 @@ namespace BeldeTorPLUS260E2
         {
             switch (name)
             {
+                case "OB1366Video": return new BeldeTorLight150A.OB1366Video();
+                case "addOB1366Video": return new BeldeTorLight150A.addOB1366Video();
                 default:
                     return null;
             }
