@@ -30,12 +30,16 @@ namespace BeldeTorPLUS260E2
             {
                 case "addOperationBoard":
                     return new BeldeTor100.addOperationBoard();
-                case "TwOperationBoard":
-                    return new QuavoDex.TwOperationBoard();
+                case "OB1366Video":
+                    return new BeldeTorLight150A.OB1366Video();
+                case "addOB1366Video":
+                    return new BeldeTorLight150A.addOB1366Video();
                 case "OBoard1366B1S3":
                     return new BeldeTorPLUS260E.OBoard1366B1S3();
                 case "addOB1366B1S3":
                     return new BeldeTorPLUS260E.addOB1366B1S3();
+                case "TwOperationBoard":
+                    return new QuavoDex.TwOperationBoard();
                 case "OB1366Pic":
                     return new QuavoDexK.OB1366Pic();
                 default:

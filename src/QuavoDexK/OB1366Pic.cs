@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Media;
 using System.Windows.Forms;
+using WMPLib;
 
 namespace QuavoDexK
 {
