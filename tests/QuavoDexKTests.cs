@@ -341,13 +341,14 @@ namespace BeldeTorPLUS260E2.Tests
                 Ui.SetConfigLine(24, "0");
                 Ui.SetConfigLine(25, Path.Combine(Ui.Folder, "no such folder"));
                 string seen = null;
-                Ui.AnswerMessageBox(DialogResult.OK, text => seen = text);
+                System.Windows.Forms.Timer warning = Ui.AnswerMessageBox(DialogResult.OK, text => seen = text);
                 Form board = Start();
                 board.Press("button5");
                 board.Press("Button1001");
                 Assert.Equal("更新時間", Ui.Open<DSPboardA2>().textBox77.Text);
                 Assert.True(Until(() => File.Exists(Capture)));
                 Assert.Null(seen);
+                warning.Dispose();
 
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");

@@ -132,9 +132,10 @@ namespace BeldeTorPLUS260E2.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with result and gives its text to seen.
+        /// Answers the next message box with result and gives its text to seen; disposing the
+        /// returned timer stops waiting for it.
         /// </summary>
-        public static void AnswerMessageBox(DialogResult result, Action<string> seen = null)
+        public static System.Windows.Forms.Timer AnswerMessageBox(DialogResult result, Action<string> seen = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -149,6 +150,7 @@ namespace BeldeTorPLUS260E2.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
     }
 }

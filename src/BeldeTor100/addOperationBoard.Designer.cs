@@ -169,6 +169,7 @@ namespace BeldeTor100
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(320, 180);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.WaitOnLoad = true;
             this.pictureBox2.BackColor = System.Drawing.Color.Gray;
             this.pictureBox2.Location = new System.Drawing.Point(780, 360);
             this.pictureBox2.Name = "pictureBox2";

@@ -65,6 +65,7 @@ namespace BeldeTorLight150A
             PictureBox capture = Put(new PictureBox(), "pictureBox3", "", 790, 335, 560, 270, 9F);
             capture.SizeMode = PictureBoxSizeMode.Zoom;
             capture.BorderStyle = BorderStyle.FixedSingle;
+            capture.WaitOnLoad = true;
 
             TabControl tabs = Put(new TabControl(), "TabControl1", "", 10, 10, 760, 460, 10F);
             Keep(NumberTabs.Fill(tabs, "tabPage", n => "button" + n, Handler("Buttons_Click"))[1000], "button1000");

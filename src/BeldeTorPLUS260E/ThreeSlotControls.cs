@@ -77,6 +77,7 @@ namespace BeldeTorPLUS260E
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(320, 180);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBox1.WaitOnLoad = true;
             board.Controls.Add(this.pictureBox1);
             // 
             // the two waiting-time buttons at one place (button1023 on top while none is set),

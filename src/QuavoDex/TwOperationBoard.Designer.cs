@@ -109,6 +109,7 @@ namespace QuavoDex
             this.pictureBox1 = Put(new PictureBox(), "pictureBox1", "", 652, 592, 224, 126, 9F);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBox1.BorderStyle = BorderStyle.FixedSingle;
+            this.pictureBox1.WaitOnLoad = true;
             // 
             // timer1: confirm blink, timer3: display flash, timer4: one-shot capture
             // 

@@ -45,6 +45,7 @@ namespace QuavoDexK
             this.pictureBox1.Location = new Point(700, 10);
             this.pictureBox1.Size = new Size(646, 370);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBox1.WaitOnLoad = true;
             this.Controls.Add(this.pictureBox1);
             // 
             // DSPboardA2

@@ -170,6 +170,7 @@ namespace QuavoDexK
             picture.Size = new Size(384, 216);
             picture.SizeMode = PictureBoxSizeMode.Zoom;
             picture.BorderStyle = BorderStyle.FixedSingle;
+            picture.WaitOnLoad = true;
             this.Controls.Add(picture);
             return picture;
         }

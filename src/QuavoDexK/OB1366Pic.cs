@@ -675,12 +675,7 @@ namespace QuavoDexK
                 picSEC = (playSEC / 1000) + " 秒/枚";
                 temp_picName = picName.Replace(".jpg", "");
                 picName = temp_picName;
-                // A changed mode sets the pictures below, once, with this interval: a second
-                // LoadAsync while the first is loading is dropped (.NET) or throws (Mono).
-                if (mot_Comb8 == configB.intComb8)
-                {
-                    PicSet();
-                }
+                PicSet();
             }
             else
             {
