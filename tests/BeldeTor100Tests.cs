@@ -12,8 +12,6 @@ namespace BeldeTorPLUS260E2.Tests
     public class BeldeTor100Tests
     {
         private static readonly string Chime = Path.Combine(Ui.Folder, "chime00.wav");
-        private static readonly string Capture = Path.Combine(Ui.Folder, "imgPS.jpg");
-        private static readonly string Phone = Path.Combine(Ui.Folder, "番号案内.jpg");
 
         [Fact]
         public void StartMakesTheChimeColoursTheDisplayCallsTheHundredsAndWarnsOfAMissingPhoneFolder()
@@ -21,7 +19,7 @@ namespace BeldeTorPLUS260E2.Tests
             Ui.Run(() =>
             {
                 File.Delete(Chime);
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.SetConfigLine(7, "3,文章３");
                 Ui.SetConfigLine(17, "2");
                 Ui.SetConfigLine(25, "/no/such/folder");
@@ -37,8 +35,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(Color.AliceBlue, board.Find<Button>("button0201").BackColor);
 
                 // The program folder stands in for the missing phone folder.
-                Ui.Pump(1500);
-                Assert.True(File.Exists(Phone));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Phone)));
                 board.Press("Button1001");
                 Assert.Equal("200", display.Text("textBox0"));
             });
@@ -61,13 +58,7 @@ namespace BeldeTorPLUS260E2.Tests
                     board.Press("button" + number.ToString("D4"));
                 }
                 Assert.Equal(Color.Salmon, board.Find<Button>("button0004").BackColor);
-                bool blinked = false;
-                for (int i = 0; i < 30 && !blinked; i++)
-                {
-                    Ui.Pump(50);
-                    blinked = board.Find<Button>("button1014").BackColor == Color.HotPink && board.Find<Label>("label0").Visible;
-                }
-                Assert.True(blinked);
+                Assert.True(Ui.Until(() => board.Back("button1014") == Color.HotPink && board.Find<Label>("label0").Visible));
 
                 board.Press("Button1001");
                 Assert.Equal("2002", display.Text("textBox0"));
@@ -81,15 +72,8 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(Color.SpringGreen, board.Find<Button>("button0004").BackColor);
 
                 // The flash turns the new numbers black on its odd ticks and white again at the end.
-                bool flashed = false;
-                for (int i = 0; i < 20 && !flashed; i++)
-                {
-                    Ui.Pump(50);
-                    flashed = display.textBox1.ForeColor == Color.Black;
-                }
-                Assert.True(flashed);
-                Ui.Pump(2500);
-                Assert.Equal(Color.White, display.textBox1.ForeColor);
+                Assert.True(Ui.Until(() => display.textBox1.ForeColor == Color.Black));
+                Assert.True(Ui.Until(() => display.textBox1.ForeColor == Color.White));
             });
         }
 
@@ -186,11 +170,11 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.True(board.Visible);
 
                 Ui.Pump(1500);
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");
                 Assert.True(board.IsDisposed || !board.Visible);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Phone));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
             });
         }
 
@@ -199,25 +183,21 @@ namespace BeldeTorPLUS260E2.Tests
         {
             Ui.Run(() =>
             {
-                File.Delete(Capture);
-                File.Delete(Phone);
+                File.Delete(Ui.Capture);
+                File.Delete(Ui.Phone);
                 Form board = Ui.Start("addOperationBoard");
-                Ui.Pump(1500);
-                Assert.True(File.Exists(Capture));
-                Assert.True(File.Exists(Phone));
-                Assert.Equal(Capture, board.Find<PictureBox>("pictureBox1").ImageLocation);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture) && File.Exists(Ui.Phone)));
+                Assert.Equal(Ui.Capture, board.Find<PictureBox>("pictureBox1").ImageLocation);
 
-                File.Delete(Capture);
+                File.Delete(Ui.Capture);
                 board.Press("button0001");
                 board.Press("Button1001");
-                Ui.Pump(1500);
-                Assert.True(File.Exists(Capture));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
 
-                File.Delete(Capture);
+                File.Delete(Ui.Capture);
                 Ui.WhenShown<WaitingTimeBoard>(d => "button1");
                 board.Press("button1003");
-                Ui.Pump(1500);
-                Assert.True(File.Exists(Capture));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
             });
         }
     }

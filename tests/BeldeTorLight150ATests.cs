@@ -13,20 +13,6 @@ namespace BeldeTorPLUS260E2.Tests
 {
     public class BeldeTorLight150ATests
     {
-        private static readonly string Phone = Path.Combine(Ui.Folder, "番号案内.jpg");
-        private static readonly string Capture = Path.Combine(Ui.Folder, "imgPS.jpg");
-
-        // Pumps the message loop until done holds, for at most 10 s (the machine may be busy).
-        private static bool Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Ui.Pump(20);
-            }
-            return done();
-        }
-
         // Whether seen holds at some moment from now on: the blink and the flash are brief.
         private static Func<bool> Watch(Control control, Func<Control, bool> seen)
         {
@@ -43,16 +29,6 @@ namespace BeldeTorPLUS260E2.Tests
             return Enumerable.Range(1, 8).Select(i => display.Text("textBox" + i)).ToArray();
         }
 
-        // Marks the numbers on the board and confirms.
-        private static void Call(Form board, params int[] numbers)
-        {
-            foreach (int number in numbers)
-            {
-                board.Press("button" + number);
-            }
-            board.Press("Button1001");
-        }
-
         private static bool InFront(Form board, string front, string back)
         {
             return board.Controls.GetChildIndex(board.Controls[front]) < board.Controls.GetChildIndex(board.Controls[back]);
@@ -64,7 +40,7 @@ namespace BeldeTorPLUS260E2.Tests
             Ui.Run(() =>
             {
                 File.Delete(Path.Combine(Ui.Folder, "chime00.wav"));
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.SetConfigLine(7, "3,順番にお呼びしております");
                 Ui.SetConfigLine(17, "2");
                 Ui.SetConfigLine(25, "/no/such/folder");
@@ -83,10 +59,10 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("お呼びした番号の方は　受付まで", board.Text("textBox11"));
                 Assert.Equal(Color.Salmon, board.Find<Button>("button200").BackColor);
                 Assert.Equal(Color.AliceBlue, board.Find<Button>("button201").BackColor);
-                Assert.True(Until(blinked), "the confirm lamp blinks");
+                Assert.True(Ui.Until(blinked), "the confirm lamp blinks");
                 // The shipped mp4Video holds no video: the textBox9 panel covers the player.
                 Assert.True(InFront(board, "textBox9", "axWindowsMediaPlayer1"));
-                Assert.True(Until(() => File.Exists(Phone)), "the program folder stands in for the phone folder");
+                Assert.True(Ui.Until(() => File.Exists(Ui.Phone)), "the program folder stands in for the phone folder");
             });
         }
 
@@ -102,10 +78,10 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(Color.Salmon, board.Find<Button>("button3").BackColor);
                 board.Press("button3");
                 Assert.Equal(Color.AliceBlue, board.Find<Button>("button3").BackColor);
-                Assert.True(Until(blinked), "the confirm buttons blink");
+                Assert.True(Ui.Until(blinked), "the confirm buttons blink");
 
                 Func<bool> flashed = Watch(display.textBox1, box => box.ForeColor == Color.Black);
-                Call(board, 5, 12);
+                Ui.Call(board, 5, 12);
                 Assert.Equal("12", display.button11.Text);
                 Assert.Equal(new[] { "3", "4", "6", "7", "8", "9", "10", "11" }, Waiting(display));
                 Assert.Equal("12", board.Text("button2000"));
@@ -116,8 +92,8 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.True(board.Find<TextBox>("textBox14").Visible);
                 Assert.Equal("2以下の待ち番号は表示されません", board.Text("textBox14"));
                 Assert.EndsWith(" に更新", display.textBox77.Text);
-                Assert.True(Until(flashed), "the new numbers flash");
-                Assert.True(Until(() => display.textBox1.ForeColor == Color.White && display.button11.ForeColor == Color.Yellow), "the flash ends");
+                Assert.True(Ui.Until(flashed), "the new numbers flash");
+                Assert.True(Ui.Until(() => display.textBox1.ForeColor == Color.White && display.button11.ForeColor == Color.Yellow), "the flash ends");
             });
         }
 
@@ -135,12 +111,12 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("約10分", board.Text("button1003"));
                 Assert.True(InFront(board, "button1003", "button1023"));
 
-                File.Delete(Capture);
+                File.Delete(Ui.Capture);
                 Ui.WhenShown<WaitingTimeBoard>(d => { d.Find<TextBox>("textBox1").Text = "待ち時間"; return "button1"; });
                 board.Press("button1003");
                 Assert.Equal("待ち時間", display.textBox9.Text);
                 Assert.True(InFront(board, "button1023", "button1003"));
-                Assert.True(Until(() => File.Exists(Capture)), "a new capture");
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)), "a new capture");
             });
         }
 
@@ -189,11 +165,11 @@ namespace BeldeTorPLUS260E2.Tests
             Ui.Run(() =>
             {
                 Form board = Ui.Start("OB1366Video");
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");
                 Assert.True(board.IsDisposed);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Phone));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
             });
         }
 
@@ -202,16 +178,16 @@ namespace BeldeTorPLUS260E2.Tests
         {
             Ui.Run(() =>
             {
-                File.Delete(Capture);
-                File.Delete(Phone);
+                File.Delete(Ui.Capture);
+                File.Delete(Ui.Phone);
                 Form board = Ui.Start("OB1366Video");
-                Assert.True(Until(() => File.Exists(Capture) && File.Exists(Phone)));
-                Assert.Equal(Capture, board.Find<PictureBox>("pictureBox3").ImageLocation);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture) && File.Exists(Ui.Phone)));
+                Assert.Equal(Ui.Capture, board.Find<PictureBox>("pictureBox3").ImageLocation);
                 Assert.Equal(board.Controls.Count - 1, board.Controls.GetChildIndex(board.Controls["pictureBox4"]));
 
-                File.Delete(Phone);
-                Call(board, 7);
-                Assert.True(Until(() => File.Exists(Phone)), "a capture after confirm");
+                File.Delete(Ui.Phone);
+                Ui.Call(board, 7);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Phone)), "a capture after confirm");
             });
         }
 
@@ -230,15 +206,15 @@ namespace BeldeTorPLUS260E2.Tests
                     AxWindowsMediaPlayer preview = board.Find<AxWindowsMediaPlayer>("axWindowsMediaPlayer1");
                     AxWindowsMediaPlayer shown = Ui.Open<DSPboardG6>().axWindowsMediaPlayer2;
                     Func<string, bool> both = state => preview.Text.Contains(state) && shown.Text.Contains(state);
-                    Assert.True(Until(() => both("Playing")));
+                    Assert.True(Ui.Until(() => both("Playing")));
                     Assert.True(InFront(board, "axWindowsMediaPlayer1", "textBox9"));
                     Assert.True(preview.settings.mute);
                     Assert.False(shown.settings.mute);
 
                     board.Press("button1030");
-                    Assert.True(Until(() => both("Paused")));
+                    Assert.True(Ui.Until(() => both("Paused")));
                     board.Press("button1031");
-                    Assert.True(Until(() => both("Playing")));
+                    Assert.True(Ui.Until(() => both("Playing")));
                     board.Press("button1032");
                     Assert.True(shown.settings.mute);
                     board.Press("button1033");
@@ -247,7 +223,7 @@ namespace BeldeTorPLUS260E2.Tests
 
                     string first = preview.URL, firstShown = shown.URL;
                     Assert.Contains(first, videos);
-                    Assert.True(Until(() => preview.URL != first && shown.URL != firstShown), "the next video");
+                    Assert.True(Ui.Until(() => preview.URL != first && shown.URL != firstShown), "the next video");
                     Assert.Contains(preview.URL, videos);
                     Assert.Contains(shown.URL, videos);
                 });
@@ -271,7 +247,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(new Size(1280, 1024), display.ClientSize);
                 Assert.Equal("お越しください", display.label3.Text);
                 Assert.Equal("None", display.axWindowsMediaPlayer3.uiMode);
-                Call(board, 4);
+                Ui.Call(board, 4);
                 Assert.Equal("4", display.button11.Text);
                 Assert.Equal("3", display.textBox3.Text);
                 Ui.WhenShown<WaitingTimeBoard>(d => { d.Find<TextBox>("textBox1").Text = "約5分"; return "button1"; });
@@ -288,19 +264,19 @@ namespace BeldeTorPLUS260E2.Tests
             Ui.Run(() =>
             {
                 Ui.SetConfigLine(24, "0");
-                File.Delete(Capture);
-                File.Delete(Phone);
+                File.Delete(Ui.Capture);
+                File.Delete(Ui.Phone);
                 string seen = null;
                 Ui.AnswerMessageBox(DialogResult.Yes, text => seen = text);
                 Form board = Ui.Start("OB1366Video");
                 DSPboardG6 display = Ui.Open<DSPboardG6>();
-                Call(board, 2);
+                Ui.Call(board, 2);
                 Assert.Equal("更新時間", display.textBox77.Text);
-                Assert.True(Until(() => File.Exists(Capture)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
                 board.Press("button1006");
                 Assert.Equal("終了しますか？", seen);
                 Assert.True(board.IsDisposed);
-                Assert.False(File.Exists(Phone));
+                Assert.False(File.Exists(Ui.Phone));
             });
         }
 
@@ -312,7 +288,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Ui.SetConfigLine(15, "2,1");
                 Form board = Ui.Start("OB1366Video");
                 DSPboardG6 display = Ui.Open<DSPboardG6>();
-                Call(board, 5, 12);
+                Ui.Call(board, 5, 12);
                 Assert.Equal("2012", display.button11.Text);
                 Assert.Equal("2003", display.textBox1.Text);
                 Assert.Equal("2002以下の待ち番号は表示されません", board.Text("textBox14"));
@@ -336,13 +312,13 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 Form board = Ui.Start("addOB1366Video");
                 DSPboardG6 display = Ui.Open<DSPboardG6>();
-                Call(board, 1, 2, 5, 7);
+                Ui.Call(board, 1, 2, 5, 7);
                 Assert.Equal("2", display.button11.Text);
                 Assert.Equal(new[] { "5", "7", "", "", "", "", "", "" }, Waiting(display));
                 Assert.Equal(Color.SpringGreen, board.Find<Button>("button5").BackColor);
                 Assert.False(board.Find<TextBox>("textBox14").Visible);
 
-                Call(board, 9, 11, 13, 15, 17, 19, 21);
+                Ui.Call(board, 9, 11, 13, 15, 17, 19, 21);
                 Assert.Equal("21 番から表示されません", board.Text("textBox14"));
                 Assert.True(board.Find<TextBox>("textBox14").Visible);
                 Assert.Equal(new[] { "5", "7", "9", "11", "13", "15", "17", "19" }, Waiting(display));

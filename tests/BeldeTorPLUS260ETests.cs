@@ -14,48 +14,10 @@ namespace BeldeTorPLUS260E2.Tests
     /// </summary>
     public class BeldeTorPLUS260ETests
     {
-        private static readonly string Capture = Path.Combine(Ui.Folder, "imgPS.jpg");
-        private static readonly string Phone = Path.Combine(Ui.Folder, "番号案内.jpg");
-
-        // Pumps the message loop until condition holds; false when it never does. Timers run late
-        // on a busy machine, so the flash is checked with line 14's longest blink (9).
-        private static bool Until(Func<bool> condition, int milliseconds = 10000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Ui.Pump(20);
-            }
-            return true;
-        }
-
-        private static void Call(Form board, params int[] numbers)
-        {
-            foreach (int number in numbers)
-            {
-                board.Press("button" + number);
-            }
-            board.Press("Button1001");
-        }
-
         // The current number and the three waiting ones, on the display or on the board's mirror.
         private static string[] Slots(Form form, string first = "textBox0", string rest = "textBox")
         {
             return new[] { form.Text(first), form.Text(rest + 1), form.Text(rest + 2), form.Text(rest + 3) };
-        }
-
-        private static Color Back(Form board, string name)
-        {
-            return board.Find<Control>(name).BackColor;
-        }
-
-        private static void AnswerWait(string typed)
-        {
-            Ui.WhenShown<WaitingTimeBoard>(d => { d.Find<TextBox>("textBox1").Text = typed; return "button1"; });
         }
 
         [Fact]
@@ -64,7 +26,7 @@ namespace BeldeTorPLUS260E2.Tests
             Ui.Run(() =>
             {
                 File.Delete(Path.Combine(Ui.Folder, "chime00.wav"));
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.SetConfigLine(7, "5,文章");
                 Ui.SetConfigLine(17, "2");
                 Ui.SetConfigLine(25, "/no/such/phone/folder");
@@ -83,11 +45,11 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(DisplayColors.Table[5], display.BackColor);
                 Assert.Equal(new[] { "", "", "", "" }, Slots(display));
                 // line 17: the first two hundreds stand called, waiting for 決定
-                Assert.Equal(Color.Salmon, Back(board, "button200"));
-                Assert.Equal(Color.AliceBlue, Back(board, "button201"));
-                Assert.True(Until(() => Back(board, "button1014") == Color.HotPink));
+                Assert.Equal(Color.Salmon, board.Back("button200"));
+                Assert.Equal(Color.AliceBlue, board.Back("button201"));
+                Assert.True(Ui.Until(() => board.Back("button1014") == Color.HotPink));
                 // the capture goes to the program folder in place of the missing one
-                Assert.True(Until(() => File.Exists(Phone)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Phone)));
             });
         }
 
@@ -104,27 +66,27 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("button3");
                 board.Press("button5");
                 board.Press("button9");
-                Assert.Equal(Color.Salmon, Back(board, "button9"));
-                Assert.True(Until(() => Back(board, "Button1001") == Color.HotPink
+                Assert.Equal(Color.Salmon, board.Back("button9"));
+                Assert.True(Ui.Until(() => board.Back("Button1001") == Color.HotPink
                     && board.Find<TextBox>("textBox0").Visible));
                 board.Press("Button1001");
 
                 Assert.Equal(new[] { "2009", "2006", "2007", "2008" }, Slots(display));
                 Assert.Equal(new[] { "2009", "2006", "2007", "2008" }, Slots(board, "button2000", "button200"));
-                Assert.Equal(Color.Gold, Back(board, "button9"));
-                Assert.Equal(Color.AliceBlue, Back(board, "Button1001"));
+                Assert.Equal(Color.Gold, board.Back("button9"));
+                Assert.Equal(Color.AliceBlue, board.Back("Button1001"));
                 Assert.True(board.Find<TextBox>("textBox14").Visible);
                 Assert.Equal("2004以下の待ち番号は表示されません", board.Text("textBox14"));
                 Assert.EndsWith(" に更新", display.Text("textBox77"));
                 // the changed number flashes, then the colours come back
-                Assert.True(Until(() => display.textBox0.ForeColor == Color.Black));
-                Assert.True(Until(() => display.textBox0.ForeColor == Color.Yellow
+                Assert.True(Ui.Until(() => display.textBox0.ForeColor == Color.Black));
+                Assert.True(Ui.Until(() => display.textBox0.ForeColor == Color.Yellow
                     && display.textBox1.ForeColor == Color.White));
 
                 // a second click takes a called number back
                 board.Press("button9");
-                Assert.Equal(Color.AliceBlue, Back(board, "button9"));
-                Call(board);
+                Assert.Equal(Color.AliceBlue, board.Back("button9"));
+                Ui.Call(board);
                 Assert.Equal(new[] { "2005", "2001", "2002", "2004" }, Slots(display));
                 Assert.False(board.Find<TextBox>("textBox14").Visible);
             });
@@ -140,13 +102,13 @@ namespace BeldeTorPLUS260E2.Tests
                 Func<string, int> depth = name => board.Controls.GetChildIndex(board.Find<Control>(name));
                 Assert.True(depth("button1023") < depth("button1003"));
 
-                AnswerWait("約15分");
+                Ui.AnswerWait("約15分");
                 board.Press("button1023");
                 Assert.Equal("約15分", display.Text("textBox19"));
                 Assert.Equal("約15分", board.Text("button1003"));
                 Assert.True(depth("button1003") < depth("button1023"));
 
-                AnswerWait("待ち時間");
+                Ui.AnswerWait("待ち時間");
                 board.Press("button1003");
                 Assert.Equal("待ち時間", display.Text("textBox19"));
                 Assert.True(depth("button1023") < depth("button1003"));
@@ -172,12 +134,12 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 Form board = Ui.Start("OBoard1366B1S3");
                 DSPboardM1 display = Ui.Open<DSPboardM1>();
-                Call(board, 5);
+                Ui.Call(board, 5);
 
                 // cancel: the hundreds are the same, so the calls stay
                 Ui.WhenShown<ConfigBoard>(d => "buttonCancel");
                 board.Press("button1005");
-                Assert.Equal(Color.Gold, Back(board, "button5"));
+                Assert.Equal(Color.Gold, board.Back("button5"));
 
                 Ui.WhenShown<ConfigBoard>(d =>
                 {
@@ -190,9 +152,9 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("新しいコメント", display.Text("textBox11"));
                 Assert.Equal("新しいコメント", board.Text("textBox11"));
                 Assert.Equal(DisplayColors.Table[3], display.BackColor);
-                Assert.Equal(Color.Salmon, Back(board, "button5"));
-                Assert.Equal(Color.Salmon, Back(board, "button100"));
-                Assert.Equal(Color.AliceBlue, Back(board, "button101"));
+                Assert.Equal(Color.Salmon, board.Back("button5"));
+                Assert.Equal(Color.Salmon, board.Back("button100"));
+                Assert.Equal(Color.AliceBlue, board.Back("button101"));
                 Assert.False(board.IsDisposed);
 
                 Ui.WhenShown<ConfigBoard>(d => { d.Find<NumericUpDown>("numResolution").Value = 1; return "buttonOK"; });
@@ -206,9 +168,9 @@ namespace BeldeTorPLUS260E2.Tests
         {
             Ui.Run(() =>
             {
-                File.Delete(Capture);
+                File.Delete(Ui.Capture);
                 Form board = Ui.Start("OBoard1366B1S3");
-                Assert.True(Until(() => File.Exists(Capture)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
                 Ui.Pump(300);
                 string seen = null;
                 Ui.AnswerMessageBox(DialogResult.No, text => seen = text);
@@ -216,11 +178,11 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("終了しますか？", seen);
                 Assert.False(board.IsDisposed);
 
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");
                 Assert.True(board.IsDisposed);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Phone));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
             });
         }
 
@@ -229,24 +191,24 @@ namespace BeldeTorPLUS260E2.Tests
         {
             Ui.Run(() =>
             {
-                File.Delete(Capture);
-                File.Delete(Phone);
+                File.Delete(Ui.Capture);
+                File.Delete(Ui.Phone);
                 Form board = Ui.Start("OBoard1366B1S3");
-                Assert.True(Until(() => File.Exists(Capture) && File.Exists(Phone)));
-                Assert.Equal(Capture, board.Find<PictureBox>("pictureBox1").ImageLocation);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture) && File.Exists(Ui.Phone)));
+                Assert.Equal(Ui.Capture, board.Find<PictureBox>("pictureBox1").ImageLocation);
 
-                File.Delete(Capture);
-                Call(board, 4);
-                Assert.True(Until(() => File.Exists(Capture)));
+                File.Delete(Ui.Capture);
+                Ui.Call(board, 4);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
 
-                File.Delete(Capture);
-                Call(board);
+                File.Delete(Ui.Capture);
+                Ui.Call(board);
                 Ui.Pump(1500);
-                Assert.False(File.Exists(Capture));
+                Assert.False(File.Exists(Ui.Capture));
 
-                AnswerWait("約5分");
+                Ui.AnswerWait("約5分");
                 board.Press("button1023");
-                Assert.True(Until(() => File.Exists(Capture)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
             });
         }
 
@@ -257,16 +219,16 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 Ui.SetConfigLine(24, "0");
                 Ui.SetConfigLine(25, "/no/such/phone/folder");
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Form board = Ui.Start("OBoard1366B1S3");
                 DSPboardM1 display = Ui.Open<DSPboardM1>();
-                Call(board, 2);
+                Ui.Call(board, 2);
                 Assert.Equal("更新時間", display.Text("textBox77"));
-                File.Delete(Capture);
-                Assert.True(Until(() => File.Exists(Capture)));
+                File.Delete(Ui.Capture);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");
-                Assert.False(File.Exists(Phone));
+                Assert.False(File.Exists(Ui.Phone));
             });
         }
 
@@ -283,10 +245,10 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(new Size(1280, 1024), display.ClientSize);
                 Assert.False(board.Find<Button>("button1000").Visible);
 
-                Call(board, 1, 3);
+                Ui.Call(board, 1, 3);
                 Assert.Equal(new[] { "9003", "9002", "", "" }, Slots(display));
-                Assert.True(Until(() => display.textBox0.ForeColor == Color.Black));
-                AnswerWait("約10分");
+                Assert.True(Ui.Until(() => display.textBox0.ForeColor == Color.Black));
+                Ui.AnswerWait("約10分");
                 board.Press("button1023");
                 Assert.Equal("約10分", display.Text("textBox19"));
             });
@@ -299,14 +261,14 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 Form board = Ui.Start("addOB1366B1S3");
                 DSPboardM1 display = Ui.Open<DSPboardM1>();
-                Call(board, 1, 2, 3, 5, 7, 8, 10);
+                Ui.Call(board, 1, 2, 3, 5, 7, 8, 10);
                 Assert.Equal(new[] { "3", "5", "7", "8" }, Slots(display));
                 Assert.Equal("3", board.Text("button2000"));
-                Assert.Equal(Color.SpringGreen, Back(board, "button10"));
+                Assert.Equal(Color.SpringGreen, board.Back("button10"));
                 Assert.True(board.Find<TextBox>("textBox14").Visible);
                 Assert.Equal("10以上の番号は表示されません", board.Text("textBox14"));
 
-                Call(board, 10, 4);
+                Ui.Call(board, 10, 4);
                 Assert.Equal(new[] { "5", "7", "8", "" }, Slots(display));
                 Assert.False(board.Find<TextBox>("textBox14").Visible);
             });

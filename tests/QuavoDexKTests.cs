@@ -14,17 +14,9 @@ namespace BeldeTorPLUS260E2.Tests
     /// <summary>The picture board OB1366Pic with its display boards DSPboardA2 and DSPboardA3.</summary>
     public class QuavoDexKTests
     {
-        private static readonly string Capture = Path.Combine(Ui.Folder, "imgPS.jpg");
-        private static readonly string Phone = Path.Combine(Ui.Folder, "番号案内.jpg");
-
         private static Form Start()
         {
             return Ui.Start("OB1366Pic");
-        }
-
-        private static Color Back(Control board, string name)
-        {
-            return board.Find<Control>(name).BackColor;
         }
 
         private static string[] Numbers(Control display)
@@ -43,17 +35,6 @@ namespace BeldeTorPLUS260E2.Tests
                 Ui.Pump(20);
             }
             return seen;
-        }
-
-        // Runs the loop until done holds, at most ten seconds (captures and slides come by timer).
-        private static bool Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Ui.Pump(50);
-            }
-            return done();
         }
 
         // Starts the board in picture mode 4 with a second picture in imgFolder, deleted after.
@@ -99,7 +80,7 @@ namespace BeldeTorPLUS260E2.Tests
             Ui.Run(() =>
             {
                 File.Delete(Path.Combine(Ui.Folder, "chime00.wav"));
-                File.Delete(Phone);
+                File.Delete(Ui.Phone);
                 Ui.SetConfigLine(7, "3" + Ui.ConfigLine(7).Substring(1));
                 Ui.SetConfigLine(17, "2");
                 Ui.SetConfigLine(25, Path.Combine(Ui.Folder, "no such folder"));
@@ -116,11 +97,11 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(Screen.AllScreens[1].Bounds.Location, display.Location);
                 Assert.Equal(Ui.ConfigLine(5), board.Text("textBox10"));
                 Assert.Equal(Ui.ConfigLine(8) + "　" + Ui.ConfigLine(9), board.Text("textBox11"));
-                Assert.Equal(Color.Salmon, Back(board, "button200"));
-                Assert.Equal(Color.AliceBlue, Back(board, "button201"));
-                Assert.Contains(Color.HotPink, Seen(() => Back(board, "Button1001"), 1200));
+                Assert.Equal(Color.Salmon, board.Back("button200"));
+                Assert.Equal(Color.AliceBlue, board.Back("button201"));
+                Assert.Contains(Color.HotPink, Seen(() => board.Back("Button1001"), 1200));
                 // The program folder stands in for the phone folder: the capture lands there.
-                Assert.True(Until(() => File.Exists(Phone)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Phone)));
             });
         }
 
@@ -136,9 +117,9 @@ namespace BeldeTorPLUS260E2.Tests
                 {
                     board.Press(number);
                 }
-                Assert.Equal(Color.Salmon, Back(board, "button5"));
-                Assert.Equal(Color.AliceBlue, Back(board, "button7"));
-                Assert.Contains(Color.HotPink, Seen(() => Back(board, "button1010"), 1200));
+                Assert.Equal(Color.Salmon, board.Back("button5"));
+                Assert.Equal(Color.AliceBlue, board.Back("button7"));
+                Assert.Contains(Color.HotPink, Seen(() => board.Back("button1010"), 1200));
 
                 board.Press("Button1001");
                 Assert.Equal(new[] { "2020", "2012", "2013", "2014", "2015", "2016", "2017", "2018", "2019" }, Numbers(display));
@@ -146,8 +127,8 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("2019", board.Text("button2008"));
                 Assert.Equal("2011以下の待ち番号は表示されません", board.Text("textBox14"));
                 Assert.True(board.Find<TextBox>("textBox14").Visible);
-                Assert.Equal(Color.Gold, Back(board, "button5"));
-                Assert.Equal(Color.AliceBlue, Back(board, "Button1001"));
+                Assert.Equal(Color.Gold, board.Back("button5"));
+                Assert.Equal(Color.AliceBlue, board.Back("Button1001"));
                 Assert.Matches(@"^\d\d/\d\d \d\d:\d\d に更新$", display.Text("textBox77"));
                 Assert.Contains(Color.Black, Seen(() => display.textBox0.ForeColor, 4000));
                 Ui.Pump(3000);
@@ -215,7 +196,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.EndsWith("infopic20.jpg", display.pictureBox1.ImageLocation);
                 Assert.Equal("infopic20.jpg", board.Text("label3"));
                 Assert.Equal("12 秒/枚", board.Text("label5"));
-                Assert.True(Until(() => File.Exists(Path.Combine(folder, "番号案内.jpg"))));
+                Assert.True(Ui.Until(() => File.Exists(Path.Combine(folder, "番号案内.jpg"))));
 
                 Settings(board, d => Set(d, "numThousandA", 1));
                 Assert.True(board.IsDisposed);
@@ -238,7 +219,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");
                 Assert.True(board.IsDisposed);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Phone));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
             });
         }
 
@@ -247,21 +228,21 @@ namespace BeldeTorPLUS260E2.Tests
         {
             Ui.Run(() =>
             {
-                File.Delete(Capture);
+                File.Delete(Ui.Capture);
                 Form board = Start();
-                Assert.True(Until(() => File.Exists(Capture)));
-                Assert.Equal(Capture, board.Find<PictureBox>("pictureBox1").ImageLocation);
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
+                Assert.Equal(Ui.Capture, board.Find<PictureBox>("pictureBox1").ImageLocation);
 
-                File.Delete(Capture);
+                File.Delete(Ui.Capture);
                 board.Press("button5");
                 board.Press("Button1001");
-                Assert.True(Until(() => File.Exists(Capture)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
 
-                File.Delete(Capture);
-                File.Delete(Phone);
+                File.Delete(Ui.Capture);
+                File.Delete(Ui.Phone);
                 Wait(board, "button1003", "約5分");
-                Assert.True(Until(() => File.Exists(Capture)));
-                Assert.True(File.Exists(Phone));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
+                Assert.True(File.Exists(Ui.Phone));
             });
         }
 
@@ -281,7 +262,7 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 Assert.EndsWith("img01.jpg", display.pictureBox1.ImageLocation);
                 Assert.Equal("imgFolder内画像", board.Text("label3"));
-                Assert.True(Until(() => display.pictureBox1.ImageLocation.EndsWith("img02.jpg")));
+                Assert.True(Ui.Until(() => display.pictureBox1.ImageLocation.EndsWith("img02.jpg")));
                 Assert.EndsWith("img02.jpg", board.Find<PictureBox>("pictureBox3").ImageLocation);
             });
         }
@@ -336,8 +317,8 @@ namespace BeldeTorPLUS260E2.Tests
         {
             Ui.Run(() =>
             {
-                File.Delete(Phone);
-                File.Delete(Capture);
+                File.Delete(Ui.Phone);
+                File.Delete(Ui.Capture);
                 Ui.SetConfigLine(24, "0");
                 Ui.SetConfigLine(25, Path.Combine(Ui.Folder, "no such folder"));
                 string seen = null;
@@ -346,14 +327,14 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("button5");
                 board.Press("Button1001");
                 Assert.Equal("更新時間", Ui.Open<DSPboardA2>().textBox77.Text);
-                Assert.True(Until(() => File.Exists(Capture)));
+                Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
                 Assert.Null(seen);
                 warning.Dispose();
 
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 board.Press("button1006");
                 Assert.True(board.IsDisposed);
-                Assert.False(File.Exists(Phone));
+                Assert.False(File.Exists(Ui.Phone));
             });
         }
 
@@ -365,14 +346,14 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("button150");
                 board.Press("Button1001");
                 Settings(board, d => Set(d, "numComb8", 0));
-                Assert.Equal(Color.Gold, Back(board, "button150"));
+                Assert.Equal(Color.Gold, board.Back("button150"));
                 Assert.Equal("なし", board.Text("label3"));
                 Ui.Pump(4500);
                 Assert.EndsWith("infopic00.jpg", display.pictureBox1.ImageLocation);
 
                 Settings(board, d => Set(d, "numComb3", 1));
-                Assert.Equal(Color.AliceBlue, Back(board, "button150"));
-                Assert.Equal(Color.Salmon, Back(board, "button100"));
+                Assert.Equal(Color.AliceBlue, board.Back("button150"));
+                Assert.Equal(Color.Salmon, board.Back("button100"));
                 board.Press("Button1001");
                 Assert.Equal("100", display.textBox0.Text);
             });

@@ -26,21 +26,6 @@ namespace BeldeTorPLUS260E2.Tests
             return Ui.Start("TwOperationBoard");
         }
 
-        // Pumps for up to ms and tells whether seen held at some moment.
-        private static bool Seen(Func<bool> seen, int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                if (seen())
-                {
-                    return true;
-                }
-                Ui.Pump(20);
-            }
-            return seen();
-        }
-
         private static void Call(Form board, params string[] buttons)
         {
             foreach (string button in buttons)
@@ -87,7 +72,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(Color.HotPink, board.Find<Button>("button1100").BackColor);
                 Assert.Equal(Color.AliceBlue, board.Find<Button>("button1101").BackColor);
                 // The phone folder is replaced by the program folder: the capture lands there.
-                Assert.True(Seen(() => File.Exists(Path.Combine(Ui.Folder, "番号案内.jpg")), 3000));
+                Assert.True(Ui.Until(() => File.Exists(Path.Combine(Ui.Folder, "番号案内.jpg")), 3000));
 
                 board.Press("Button3001");
                 Assert.Equal("5200", display.Text("textBox0"));
@@ -111,7 +96,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(Color.AliceBlue, board.Find<Button>("button0003").BackColor);
                 Assert.Equal(Color.Gold, board.Find<Button>("button0007").BackColor);
                 board.Press("button1004");
-                Assert.True(Seen(() => confirm.BackColor == Color.HotPink, 3000));
+                Assert.True(Ui.Until(() => confirm.BackColor == Color.HotPink, 3000));
 
                 board.Press("Button3001");
                 Assert.Equal(Color.AliceBlue, confirm.BackColor);
@@ -127,8 +112,8 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Matches(@"^ \d\d/\d\d \d\d:\d\d に更新$", display.Text("textBox77"));
                 Assert.False(board.Find<TextBox>("textBox15").Visible);
                 // The flash: the new current number goes dark and comes back yellow.
-                Assert.True(Seen(() => display.textBox0.ForeColor == Color.Black, 3000));
-                Assert.True(Seen(() => display.textBox0.ForeColor == Color.Yellow, 3000));
+                Assert.True(Ui.Until(() => display.textBox0.ForeColor == Color.Black, 3000));
+                Assert.True(Ui.Until(() => display.textBox0.ForeColor == Color.Yellow, 3000));
 
                 Call(board, "button0020", "button1020");
                 Assert.Equal("3011以下の待ち番号は表示されません", board.Text("textBox15"));
@@ -206,7 +191,7 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("Button3001");
                 Assert.Equal("450", display.Text("textBox0"));
                 Assert.Equal("300", display.Text("textBox1"));
-                Assert.True(Seen(() => File.Exists(Path.Combine(moved, "番号案内.jpg")), 3000));
+                Assert.True(Ui.Until(() => File.Exists(Path.Combine(moved, "番号案内.jpg")), 3000));
 
                 Ui.WhenShown<ConfigBoard>(d => { d.Find<NumericUpDown>("numResolution").Value = 1; return "buttonOK"; });
                 board.Press("Button3004");
@@ -241,17 +226,17 @@ namespace BeldeTorPLUS260E2.Tests
                 string phone = Path.Combine(Phone, "番号案内.jpg");
                 File.Delete(local);
                 Form board = Start();
-                Assert.True(Seen(() => File.Exists(local) && File.Exists(phone), 3000));
+                Assert.True(Ui.Until(() => File.Exists(local) && File.Exists(phone), 3000));
                 Assert.Equal(local, board.Find<PictureBox>("pictureBox1").ImageLocation);
 
                 File.Delete(phone);
                 Call(board, "button0001");
-                Assert.True(Seen(() => File.Exists(phone), 3000));
+                Assert.True(Ui.Until(() => File.Exists(phone), 3000));
 
                 File.Delete(phone);
                 Ui.WhenShown<WaitingTimeBoard>(d => "button1");
                 board.Press("Button3003");
-                Assert.True(Seen(() => File.Exists(phone), 3000));
+                Assert.True(Ui.Until(() => File.Exists(phone), 3000));
             });
         }
 
@@ -271,7 +256,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal(new[] { "1", "3", "4", "5", "6", "7", "8", "" }, Waiting(display, 11));
                 Assert.Equal("4005", display.Text("textBox1"));
                 Assert.Equal("4004", display.Text("textBox34"));
-                Assert.True(Seen(() => display.textBox1.ForeColor == Color.Black, 3000));
+                Assert.True(Ui.Until(() => display.textBox1.ForeColor == Color.Black, 3000));
                 Ui.WhenShown<WaitingTimeBoard>(d => { d.Find<TextBox>("textBox1").Text = "約5分"; return "button1"; });
                 board.Press("Button3003");
                 Assert.Equal("約5分", display.Text("textBox9"));

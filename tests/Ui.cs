@@ -1,10 +1,12 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using BeldeTor100;
 using Xunit;
 
 // The boards share the program folder's files and one UI.
@@ -20,6 +22,8 @@ namespace BeldeTorPLUS260E2.Tests
     {
         public static readonly string Folder = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
         public static readonly string ConfigPath = Path.Combine(Folder, "configPLUS260.ini");
+        public static readonly string Capture = Path.Combine(Folder, "imgPS.jpg");
+        public static readonly string Phone = Path.Combine(Folder, "番号案内.jpg");
         private static readonly string ConfigText = File.ReadAllText(ConfigPath);
 
         /// <summary>
@@ -78,6 +82,20 @@ namespace BeldeTorPLUS260E2.Tests
             while (DateTime.Now < end);
         }
 
+        /// <summary>
+        /// Runs the message loop until done holds, for at most milliseconds (timers run late on a
+        /// busy machine); false when it never does.
+        /// </summary>
+        public static bool Until(Func<bool> done, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Pump(20);
+            }
+            return done();
+        }
+
         /// <summary>Creates the board as Program does and shows it.</summary>
         public static Form Start(string name)
         {
@@ -98,6 +116,11 @@ namespace BeldeTorPLUS260E2.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        public static Color Back(this Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single().BackColor;
+        }
+
         public static string Text(this Control parent, string name)
         {
             return parent.Controls.Find(name, true).Single().Text;
@@ -110,6 +133,22 @@ namespace BeldeTorPLUS260E2.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { EventArgs.Empty });
             Pump(50);
+        }
+
+        /// <summary>Marks the numbers on a single-group board and confirms.</summary>
+        public static void Call(Form board, params int[] numbers)
+        {
+            foreach (int number in numbers)
+            {
+                board.Press("button" + number);
+            }
+            board.Press("Button1001");
+        }
+
+        /// <summary>Answers the next waiting-time dialog with OK and the text typed.</summary>
+        public static void AnswerWait(string typed)
+        {
+            WhenShown<WaitingTimeBoard>(dialog => { dialog.Find<TextBox>("textBox1").Text = typed; return "button1"; });
         }
 
         /// <summary>
