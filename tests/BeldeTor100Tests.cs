@@ -171,10 +171,8 @@ namespace BeldeTorPLUS260E2.Tests
 
                 Ui.Pump(1500);
                 File.Delete(Ui.Phone);
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("button1006");
-                Assert.True(board.IsDisposed || !board.Visible);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
+                Ui.Exit(board, "button1006");
+                Assert.Equal(File.ReadAllBytes(Ui.DirectionBoard), File.ReadAllBytes(Ui.Phone));
             });
         }
 

@@ -166,10 +166,8 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 Form board = Ui.Start("OB1366Video");
                 File.Delete(Ui.Phone);
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("button1006");
-                Assert.True(board.IsDisposed);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
+                Ui.Exit(board, "button1006");
+                Assert.Equal(File.ReadAllBytes(Ui.DirectionBoard), File.ReadAllBytes(Ui.Phone));
             });
         }
 

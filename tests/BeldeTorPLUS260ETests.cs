@@ -179,10 +179,8 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.False(board.IsDisposed);
 
                 File.Delete(Ui.Phone);
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("button1006");
-                Assert.True(board.IsDisposed);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
+                Ui.Exit(board, "button1006");
+                Assert.Equal(File.ReadAllBytes(Ui.DirectionBoard), File.ReadAllBytes(Ui.Phone));
             });
         }
 
@@ -226,8 +224,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("更新時間", display.Text("textBox77"));
                 File.Delete(Ui.Capture);
                 Assert.True(Ui.Until(() => File.Exists(Ui.Capture)));
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("button1006");
+                Ui.Exit(board, "button1006");
                 Assert.False(File.Exists(Ui.Phone));
             });
         }

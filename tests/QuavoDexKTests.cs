@@ -216,10 +216,8 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("button1006");
                 Assert.False(board.IsDisposed);
 
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("button1006");
-                Assert.True(board.IsDisposed);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")), File.ReadAllBytes(Ui.Phone));
+                Ui.Exit(board, "button1006");
+                Assert.Equal(File.ReadAllBytes(Ui.DirectionBoard), File.ReadAllBytes(Ui.Phone));
             });
         }
 
@@ -331,9 +329,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Null(seen);
                 warning.Dispose();
 
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("button1006");
-                Assert.True(board.IsDisposed);
+                Ui.Exit(board, "button1006");
                 Assert.False(File.Exists(Ui.Phone));
             });
         }

@@ -209,10 +209,8 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("Button3005");
                 Assert.True(board.Visible);
 
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("Button3005");
-                Assert.True(board.IsDisposed || !board.Visible);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "direction_board.jpg")),
+                Ui.Exit(board, "Button3005");
+                Assert.Equal(File.ReadAllBytes(Ui.DirectionBoard),
                     File.ReadAllBytes(Path.Combine(Phone, "番号案内.jpg")));
             });
         }
@@ -313,9 +311,7 @@ namespace BeldeTorPLUS260E2.Tests
                 Call(board, "button0001");
                 Assert.Equal("更新時間", Ui.Open<DSPboardC>().Text("textBox77"));
                 Ui.Pump(1300);
-                Ui.AnswerMessageBox(DialogResult.Yes);
-                board.Press("Button3005");
-                Assert.True(board.IsDisposed || !board.Visible);
+                Ui.Exit(board, "Button3005");
                 Assert.Empty(Directory.GetFiles(Phone));
             });
         }

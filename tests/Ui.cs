@@ -24,6 +24,7 @@ namespace BeldeTorPLUS260E2.Tests
         public static readonly string ConfigPath = Path.Combine(Folder, "configPLUS260.ini");
         public static readonly string Capture = Path.Combine(Folder, "imgPS.jpg");
         public static readonly string Phone = Path.Combine(Folder, "番号案内.jpg");
+        public static readonly string DirectionBoard = Path.Combine(Folder, "direction_board.jpg");
         private static readonly string ConfigText = File.ReadAllText(ConfigPath);
 
         /// <summary>
@@ -143,6 +144,14 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("button" + number);
             }
             board.Press("Button1001");
+        }
+
+        /// <summary>Presses the board's exit button, answers its question with Yes and checks that it closed.</summary>
+        public static void Exit(Form board, string exitButton)
+        {
+            AnswerMessageBox(DialogResult.Yes);
+            board.Press(exitButton);
+            Assert.True(board.IsDisposed, "the board closes");
         }
 
         /// <summary>Answers the next waiting-time dialog with OK and the text typed.</summary>
