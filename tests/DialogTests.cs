@@ -64,6 +64,18 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.Equal("2,infopic20", Ui.ConfigLine(22));
                 Assert.Equal("08,36 秒/枚", Ui.ConfigLine(23));
                 Assert.Equal("0,1", Ui.ConfigLine(15));
+
+                // Message 3 follows line 7's colour code and comma, and is edited without them.
+                Config("buttonOK", d =>
+                {
+                    d.Find<ComboBox>("comboMessage").SelectedIndex = 2;
+                    d.Find<TextBox>("textCome0").Text = "閉店まで10分です";
+                    d.Find<NumericUpDown>("numComb12").Value = 4;
+                });
+                Assert.Equal("4,閉店まで10分です", Ui.ConfigLine(7));
+                string shown = null;
+                Config("buttonCancel", d => shown = d.Find<TextBox>("textCome0").Text);
+                Assert.Equal("閉店まで10分です", shown);
             });
         }
 

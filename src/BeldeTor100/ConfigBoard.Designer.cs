@@ -92,7 +92,7 @@ namespace BeldeTor100
             this.Controls.Add(this.buttonCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "ConfigBoard";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "設定";
             this.Load += new System.EventHandler(this.ConfigBoard_Load);
             this.ResumeLayout(false);

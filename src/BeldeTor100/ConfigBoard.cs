@@ -36,6 +36,12 @@ namespace BeldeTor100
             return lines[line - 1].Substring(11);
         }
 
+        // The message of choice 0-2 (lines 5-7); line 7's message follows its colour code and a comma.
+        private string Message(int choice)
+        {
+            return choice == 2 ? Value(7).Substring(2) : Value(5 + choice);
+        }
+
         // Writes value over the start of line n's value; the label and the rest of the text stay
         // unless whole is set.
         private void Put(int line, string value, bool whole)
@@ -49,7 +55,7 @@ namespace BeldeTor100
         {
             lines = File.ReadAllLines(configPath);
             int choice = Array.IndexOf(Choices, Value(3));
-            strCome0 = choice >= 0 && choice < 3 ? Value(5 + choice) : "";
+            strCome0 = choice >= 0 && choice < 3 ? Message(choice) : "";
             strCome1 = Value(8);
             strCome2 = Value(9);
             strCome3 = Value(10);
@@ -86,7 +92,7 @@ namespace BeldeTor100
         private void comboMessage_SelectedIndexChanged(object sender, EventArgs e)
         {
             int choice = comboMessage.SelectedIndex;
-            textCome0.Text = choice < 3 ? Value(5 + choice) : "";
+            textCome0.Text = choice < 3 ? Message(choice) : "";
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -117,7 +123,7 @@ namespace BeldeTor100
             Put(3, Choices[choice], true);
             if (choice < 3)
             {
-                Put(5 + choice, strCome0, true);
+                Put(5 + choice, choice == 2 ? intComb12 + "," + strCome0 : strCome0, true);
             }
             // Line 7's first character is the colour code, also when line 7 is the message.
             Put(7, intComb12.ToString(), false);
