@@ -87,8 +87,11 @@ namespace BeldeTorPLUS260E2.Tests
                 QuavoDexM222.DSPboardA4 display = Ui.Open<QuavoDexM222.DSPboardA4>();
                 Assert.Equal(new Size(1280, 1024), display.Size);
                 board.Press("button0001");
+                board.Press("button1000");
                 board.Press("Button1001");
                 Assert.Equal("1", display.Text("textBox0"));
+                Assert.Equal("1000", display.Text("textBox1"));
+                Assert.True(Ui.Fits(display.textBox1));
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form.GetType() == typeof(DSPboardA));
             });
         }

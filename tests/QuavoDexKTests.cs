@@ -123,6 +123,7 @@ namespace BeldeTorPLUS260E2.Tests
 
                 board.Press("Button1001");
                 Assert.Equal(new[] { "2020", "2012", "2013", "2014", "2015", "2016", "2017", "2018", "2019" }, Numbers(display));
+                Assert.True(Ui.Fits(display.textBox1));
                 Assert.Equal("2020", board.Text("button2000"));
                 Assert.Equal("2019", board.Text("button2008"));
                 Assert.Equal("2011以下の待ち番号は表示されません", board.Text("textBox14"));
@@ -284,6 +285,7 @@ namespace BeldeTorPLUS260E2.Tests
                 board.Press("button5");
                 board.Press("button1002");
                 Assert.Equal(new[] { "9005", "9001", "9002", "9003", "9004", "", "", "", "" }, Numbers(display));
+                Assert.True(Ui.Fits(display.textBox1));
                 Wait(board, "button1003", "約10分");
                 Assert.Equal("約10分", display.textBox9.Text);
             });

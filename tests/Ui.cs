@@ -71,6 +71,12 @@ namespace BeldeTorPLUS260E2.Tests
             return File.ReadAllLines(ConfigPath)[line - 1].Substring(11);
         }
 
+        /// <summary>Whether the box's text, as it is drawn, fits the box's width.</summary>
+        public static bool Fits(TextBox box)
+        {
+            return TextRenderer.MeasureText(box.Text, box.Font).Width <= box.Width;
+        }
+
         /// <summary>Runs the message loop for a while.</summary>
         public static void Pump(int milliseconds = 300)
         {

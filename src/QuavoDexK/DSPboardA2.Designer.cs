@@ -21,14 +21,14 @@ namespace QuavoDexK
             // the current number, then the waiting numbers in one row
             // 
             this.textBox0 = this.AddBox("textBox0", 20, 110, 660, 110F, Color.Yellow);
-            this.textBox1 = this.AddBox("textBox1", 20, 400, 160, 56F, Color.White);
-            this.textBox2 = this.AddBox("textBox2", 185, 400, 160, 56F, Color.White);
-            this.textBox3 = this.AddBox("textBox3", 350, 400, 160, 56F, Color.White);
-            this.textBox4 = this.AddBox("textBox4", 515, 400, 160, 56F, Color.White);
-            this.textBox5 = this.AddBox("textBox5", 680, 400, 160, 56F, Color.White);
-            this.textBox6 = this.AddBox("textBox6", 845, 400, 160, 56F, Color.White);
-            this.textBox7 = this.AddBox("textBox7", 1010, 400, 160, 56F, Color.White);
-            this.textBox8 = this.AddBox("textBox8", 1175, 400, 160, 56F, Color.White);
+            this.textBox1 = this.AddBox("textBox1", 20, 400, 160, 36F, Color.White);
+            this.textBox2 = this.AddBox("textBox2", 185, 400, 160, 36F, Color.White);
+            this.textBox3 = this.AddBox("textBox3", 350, 400, 160, 36F, Color.White);
+            this.textBox4 = this.AddBox("textBox4", 515, 400, 160, 36F, Color.White);
+            this.textBox5 = this.AddBox("textBox5", 680, 400, 160, 36F, Color.White);
+            this.textBox6 = this.AddBox("textBox6", 845, 400, 160, 36F, Color.White);
+            this.textBox7 = this.AddBox("textBox7", 1010, 400, 160, 36F, Color.White);
+            this.textBox8 = this.AddBox("textBox8", 1175, 400, 160, 36F, Color.White);
             // 
             // waiting time, update time; textBox11 takes the focus, textBox81 the colour code
             // 
