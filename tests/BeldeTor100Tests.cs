@@ -20,6 +20,7 @@ namespace BeldeTorPLUS260E2.Tests
             {
                 File.Delete(Chime);
                 File.Delete(Ui.Phone);
+                Ui.SetConfigLine(3, "文章３");
                 Ui.SetConfigLine(7, "3,文章３");
                 Ui.SetConfigLine(17, "2");
                 Ui.SetConfigLine(25, "/no/such/folder");
@@ -31,6 +32,8 @@ namespace BeldeTorPLUS260E2.Tests
                 Assert.True(File.Exists(Chime));
                 Assert.Contains("フォルダが存在しません", warning);
                 Assert.Equal(DisplayColors.Table[3], display.BackColor);
+                // Message 3 follows line 7's colour code and comma.
+                Assert.Equal("文章３", board.Text("textBox15"));
                 Assert.Equal(Color.Salmon, board.Find<Button>("button0200").BackColor);
                 Assert.Equal(Color.AliceBlue, board.Find<Button>("button0201").BackColor);
 

@@ -174,17 +174,18 @@ namespace BeldeTor100
             string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             str = System.IO.Path.Combine(path, "configPLUS260.ini");
             int i = 1;
-            StreamReader sr = new StreamReader(str);
             // Index 0 is unused, so config line 1 goes into main_line[1]. The arrays hold 28
             // entries, so the file may have at most 27 lines or an index error follows.
-            while ((main_line[i] = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(str))
             {
-                // Each config line has an 11-character label before its value. Any line shorter
-                // than 11 characters throws here.
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
+                while ((main_line[i] = sr.ReadLine()) != null)
+                {
+                    // Each config line has an 11-character label before its value. Any line shorter
+                    // than 11 characters throws here.
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
             }
-            sr.Close();
         }
 
         private void main_readdataSet()
@@ -223,7 +224,7 @@ namespace BeldeTor100
                     textBox15.Text = main_subline[6];
                     break;
                 case "文章３":
-                    textBox15.Text = main_subline[7];
+                    textBox15.Text = main_subline[7].Substring(2);
                     break;
                 case "なし":
                     textBox15.Text = "";
@@ -231,8 +232,7 @@ namespace BeldeTor100
             }
             button1024.Text = textBox15.Text;
 
-            // Line 7 supplies both a message text and the first character used as the colour code.
-            // Which meaning applies depends on how the line is written.
+            // Line 7's first character is the colour code; the third message follows its comma.
             Form_Color = main_subline[7].Substring(0, 1);
             mot_Comb3 = Int32.Parse(main_subline[17].Substring(0, 1));
             mot_Comb4 = Int32.Parse(main_subline[18].Substring(0, 1));

@@ -303,17 +303,18 @@ namespace BeldeTorLight150A
 
             int setcount4 = 1;
  
-            StreamReader reader = new StreamReader(FileName);
             // Each ini line fills main_line/main_subline from index 1; both arrays hold 28
             // entries, so a file longer than 27 lines overflows them.
-            while ((main_line[setcount4] = reader.ReadLine()) != null)
+            using (StreamReader reader = new StreamReader(FileName))
             {
-                // Only the text after the first 11 characters of each line is kept, and a line
-                // shorter than 11 characters throws here.
-                main_subline[setcount4] = main_line[setcount4].Substring(11); //１１字削って配列に格納していく
-                setcount4++;
+                while ((main_line[setcount4] = reader.ReadLine()) != null)
+                {
+                    // Only the text after the first 11 characters of each line is kept, and a line
+                    // shorter than 11 characters throws here.
+                    main_subline[setcount4] = main_line[setcount4].Substring(11); //１１字削って配列に格納していく
+                    setcount4++;
+                }
             }
-            reader.Close();
         }
 
 
@@ -361,7 +362,7 @@ namespace BeldeTorLight150A
                     break;
 
                 case "文章３":
-                    textBox10.Text = main_subline[7];
+                    textBox10.Text = main_subline[7].Substring(2);
                     break;
 
                 case "なし":

@@ -308,15 +308,16 @@ namespace BeldeTorLight150A
 			string applicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 			string path = Path.Combine(applicationBase, "configPLUS260.ini");
 			int num = 1;
-			StreamReader streamReader = new StreamReader(path);
 			// Each line's first 11 characters are a fixed label. Only the text after them is used,
 			// so every line must be at least 11 characters long.
-			while ((main_line[num] = streamReader.ReadLine()) != null)
+			using (StreamReader streamReader = new StreamReader(path))
 			{
-				main_subline[num] = main_line[num].Substring(11);
-				num++;
+				while ((main_line[num] = streamReader.ReadLine()) != null)
+				{
+					main_subline[num] = main_line[num].Substring(11);
+					num++;
+				}
 			}
-			streamReader.Close();
 		}
 
 		private void main_readdataSet()
@@ -349,7 +350,7 @@ namespace BeldeTorLight150A
 				textBox10.Text = main_subline[6];
 				break;
 			case "文章３":
-				textBox10.Text = main_subline[7];
+				textBox10.Text = main_subline[7].Substring(2);
 				break;
 			case "なし":
 				textBox10.Text = "";

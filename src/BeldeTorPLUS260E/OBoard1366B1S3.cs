@@ -216,13 +216,14 @@ namespace BeldeTorPLUS260E
             int i = 1;
             // Reading starts at index 1 so that config line N lands in main_subline[N]. Every line
             // must be at least 11 characters long, or Substring(11) throws.
-            System.IO.StreamReader sr = new System.IO.StreamReader(strFile);
-            while ((main_line[i] = sr.ReadLine()) != null)
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(strFile))
             {
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
+                while ((main_line[i] = sr.ReadLine()) != null)
+                {
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
             }
-            sr.Close();
         }
 
         //main画面の文字読み込みメゾットを条件付き読み込みに変更

@@ -240,13 +240,14 @@ namespace QuavoDex
             // Each line must be at least 11 characters long. The first 11 are a label, and only
             // the rest is stored in main_subline. The file is read into slots 1..27, so it may
             // hold at most 27 lines.
-            System.IO.StreamReader sr = new System.IO.StreamReader(textReadpath);
-            while ((main_line[line_num] = sr.ReadLine()) != null)
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(textReadpath))
             {
-                main_subline[line_num] = main_line[line_num].Substring(11);
-                line_num++;
+                while ((main_line[line_num] = sr.ReadLine()) != null)
+                {
+                    main_subline[line_num] = main_line[line_num].Substring(11);
+                    line_num++;
+                }
             }
-            sr.Close();
         }
 
         private void main_readdataSet() ////残りのコンフィグ項目セット

@@ -336,21 +336,20 @@ namespace QuavoDexK
 
             // The file is read relative to the executable folder. If it is missing, the form load
             // fails.
-            StreamReader sr = new StreamReader(fileName);
-
-            //ファイルを1行ずつ読み込み
-            while ((main_lin = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(fileName))
             {
-                // Lines are stored from index 1, so main_subline[n] is line n of the file. The
-                // arrays hold 27 lines; a longer file goes out of range. A line shorter than 11
-                // characters makes Substring throw.
-                main_line[mln] = main_lin;
-                //忠実に読み取り、文字の数揃え、リストボックス追加
-                main_subline[mln] = main_line[mln].Substring(11);
-                mln += 1;
+                //ファイルを1行ずつ読み込み
+                while ((main_lin = sr.ReadLine()) != null)
+                {
+                    // Lines are stored from index 1, so main_subline[n] is line n of the file. The
+                    // arrays hold 27 lines; a longer file goes out of range. A line shorter than 11
+                    // characters makes Substring throw.
+                    main_line[mln] = main_lin;
+                    //忠実に読み取り、文字の数揃え、リストボックス追加
+                    main_subline[mln] = main_line[mln].Substring(11);
+                    mln += 1;
+                }
             }
-
-            sr.Close();
         }
 
         private void main_readdataSet()
@@ -390,7 +389,7 @@ namespace QuavoDexK
                     break;
 
                 case "文章３":
-                    textBox10.Text = main_subline[7];
+                    textBox10.Text = main_subline[7].Substring(2);
                     break;
 
                 case "なし":
