@@ -349,7 +349,7 @@ namespace BeldeTor100
             // compares the two sets to blink only numbers that are new on the board.
             BF_Display_c[0] = d_Display_c[0];
             Break_num = 1001;
-            int break3, break2, ST_Sta1000;
+            int numwithFlag, ketaMod1000, kuriagaru;
 
             // Scanning downward leaves Break_num one below the lowest uncalled number, so it
             // becomes the top of the unbroken run of called numbers. bTN[1001] is held at 0 as a
@@ -362,16 +362,16 @@ namespace BeldeTor100
             }
             comb01 = Int32.Parse(ST_number[2]);
 
-            break3 = Break_num;
+            numwithFlag = Break_num;
             // The leading digit from the settings adds a thousands block to the displayed number.
             // For example, with Break_num 37 and comb01 2 the current number shows as 2037.
-            break3 = break3 + comb01 * 1000;
-            d_Display_c[0] = break3.ToString().Trim(); ;
-            break2 = Break_num % 1000;
-            ST_Sta1000 = Break_num / 1000;
+            numwithFlag = numwithFlag + comb01 * 1000;
+            d_Display_c[0] = numwithFlag.ToString().Trim();
+            ketaMod1000 = Break_num % 1000;
+            kuriagaru = Break_num / 1000;
             // Nothing has been called yet when Break_num is 0, so the current-number box is left
             // blank instead of showing 0 plus the offset.
-            if (break2 == 0 && ST_Sta1000 < 1)
+            if (ketaMod1000 == 0 && kuriagaru < 1)
             {
                 d_Display_c[0] = "";
             }

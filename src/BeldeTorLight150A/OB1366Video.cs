@@ -502,14 +502,14 @@ namespace BeldeTorLight150A
                 }
             }
             comb1 = int.Parse(ST_number[2]); //乗算の数値。
-            int BF_comb1 = d_MAX_num;
-            BF_comb1 = BF_comb1 + (comb1 * 1000);
-            d_Display_c[0] = BF_comb1.ToString().Trim();
-            int comb1_wari = d_MAX_num % 1000; //９超過判定
-            int comb1_wari2 = d_MAX_num / 1000;
+            int numwithFlag = d_MAX_num;
+            numwithFlag = numwithFlag + (comb1 * 1000);
+            d_Display_c[0] = numwithFlag.ToString().Trim();
+            int ketaMod1000 = d_MAX_num % 1000; //９超過判定
+            int kuriagaru = d_MAX_num / 1000;
             // No finished number at all leaves d_MAX_num at 0, so the called slot is blanked
             // instead of showing only the offset.
-            if (comb1_wari == 0 && comb1_wari2 < 1)
+            if (ketaMod1000 == 0 && kuriagaru < 1)
             {
                 d_Display_c[0] = "";
             }
@@ -1214,13 +1214,13 @@ namespace BeldeTorLight150A
             cb.intComb12 = mot_Comb12;
 
             cb.ShowDialog(this);
-            string comb0;
-            string comb1;
-            comb0 = cb.strCome1 + "　" + cb.strCome2;
-            comb1 = cb.strCome4 + "　" + cb.strCome5;
+            string str;
+            string str1;
+            str = cb.strCome1 + "　" + cb.strCome2;
+            str1 = cb.strCome4 + "　" + cb.strCome5;
             textBox10.Text = cb.strCome0;
-            textBox11.Text = comb0;
-            textBox12.Text = comb1;
+            textBox11.Text = str;
+            textBox12.Text = str1;
 
             // Batch_finished resets every button state, so it runs only when the finished-tab
             // count actually changed.

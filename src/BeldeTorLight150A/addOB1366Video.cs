@@ -80,19 +80,19 @@ namespace BeldeTorLight150A
 			}
 			else if (mot_Comb9 == 0)
 			{
-				Screen allScreen2 = Screen.AllScreens[1];
+				Screen secScreen = Screen.AllScreens[1];
 				formDSP.StartPosition = FormStartPosition.Manual;
-				formDSP.Location = allScreen2.Bounds.Location;
+				formDSP.Location = secScreen.Bounds.Location;
 				formDSP1280.StartPosition = FormStartPosition.Manual;
-				formDSP1280.Location = allScreen2.Bounds.Location;
+				formDSP1280.Location = secScreen.Bounds.Location;
 			}
 			else
 			{
-				Screen allScreen3 = Screen.AllScreens[0];
+				Screen priScreen = Screen.AllScreens[0];
 				formDSP.StartPosition = FormStartPosition.Manual;
-				formDSP.Location = allScreen3.Bounds.Location;
+				formDSP.Location = priScreen.Bounds.Location;
 				formDSP1280.StartPosition = FormStartPosition.Manual;
-				formDSP1280.Location = allScreen3.Bounds.Location;
+				formDSP1280.Location = priScreen.Bounds.Location;
 			}
 			ControlNameSet();
 			subDSP_suji();
@@ -322,12 +322,12 @@ namespace BeldeTorLight150A
 
 		private void main_readdataSet()
 		{
-			string[] array = new string[5];
+			string[] sub_line = new string[5];
 			string applicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-			array[1] = main_subline[1];
-			array[2] = main_subline[2];
-			array[3] = main_subline[3];
-			array[4] = main_subline[4];
+			sub_line[1] = main_subline[1];
+			sub_line[2] = main_subline[2];
+			sub_line[3] = main_subline[3];
+			sub_line[4] = main_subline[4];
 			Form_Color = main_subline[7].Substring(0, 1);
 			// Line 15 is split into two parts: the display prefix after position 2, and a single
 			// leading digit. That digit becomes comb1, the thousands offset added to every shown
@@ -341,7 +341,7 @@ namespace BeldeTorLight150A
 			{
 				button1000.Visible = false;
 			}
-			switch (array[3])
+			switch (sub_line[3])
 			{
 			case "文章１":
 				textBox10.Text = main_subline[5];
@@ -379,13 +379,13 @@ namespace BeldeTorLight150A
 		private void wavFileCheck()
 		{
 			string applicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-			string path = Path.Combine(applicationBase, "sample.wav");
-			string path2 = Path.Combine(applicationBase, "chime00.wav");
-			if (!File.Exists(path2))
+			string sfile = Path.Combine(applicationBase, "sample.wav");
+			string dfile = Path.Combine(applicationBase, "chime00.wav");
+			if (!File.Exists(dfile))
 			{
 				// Makes sure a chime exists by copying sample.wav. sample.wav must be present when
 				// chime00.wav is missing.
-				File.Copy(path, path2, overwrite: true);
+				File.Copy(sfile, dfile, overwrite: true);
 			}
 		}
 
@@ -453,20 +453,20 @@ namespace BeldeTorLight150A
 		{
 			BF_Display_c[0] = d_Display_c[0];
 			Break_num = 1001;
-			for (int num = 1001; num >= 1; num--)
+			for (int i = 1001; i >= 1; i--)
 			{
-				if (bTN[num] == 0)
+				if (bTN[i] == 0)
 				{
-					Break_num = num - 1;
+					Break_num = i - 1;
 				}
 			}
 			comb1 = int.Parse(ST_number[2]);
-			int num2 = Break_num;
-			num2 += comb1 * 1000;
-			d_Display_c[0] = num2.ToString().Trim();
-			int num3 = Break_num % 1000;
-			int num4 = Break_num / 1000;
-			if (num3 == 0 && num4 < 1)
+			int numwithFlag = Break_num;
+			numwithFlag += comb1 * 1000;
+			d_Display_c[0] = numwithFlag.ToString().Trim();
+			int ketaMod1000 = Break_num % 1000;
+			int kuriagaru = Break_num / 1000;
+			if (ketaMod1000 == 0 && kuriagaru < 1)
 			{
 				d_Display_c[0] = "";
 			}
@@ -479,38 +479,38 @@ namespace BeldeTorLight150A
 		/// </summary>
 		private void d_set_wait()
 		{
-			int[] array = new int[10];
+			int[] number_c = new int[10];
 			for (int i = 1; i <= 8; i++)
 			{
-				array[i] = 10001;
+				number_c[i] = 10001;
 				BF_Display_c[i] = d_Display_c[i];
 			}
 			// Keeps 0 in slot 0 so the sort leaves slots 1 to 9 for the collected numbers.
-			array[0] = 0;
-			int num = Break_num + 1;
-			int num2 = 1;
-			while (num <= 1000 && num2 < 10)
+			number_c[0] = 0;
+			int d_set = Break_num + 1;
+			int ran = 1;
+			while (d_set <= 1000 && ran < 10)
 			{
-				if (bTN[num] == 1)
+				if (bTN[d_set] == 1)
 				{
-					array[num2] = num;
+					number_c[ran] = d_set;
 				}
-				if (bTN[num] == 1)
+				if (bTN[d_set] == 1)
 				{
-					num2++;
+					ran++;
 				}
-				num++;
+				d_set++;
 			}
-			overNum = array[9] + comb1 * 1000;
+			overNum = number_c[9] + comb1 * 1000;
 			str_overNum = overNum.ToString();
 			// When fewer than nine were found, slot 9 is 0. It is set to 10001 so that after the
 			// sort it stays last and does not push a real number out of slots 1 to 8.
-			if (array[9] == 0)
+			if (number_c[9] == 0)
 			{
-				array[9] = 10001;
+				number_c[9] = 10001;
 			}
-			Array.Sort(array);
-			if (array[9] != 10001)
+			Array.Sort(number_c);
+			if (number_c[9] != 10001)
 			{
 				textBox14.Text = str_overNum + " 番から表示されません";
 				textBox14.Visible = true;
@@ -521,10 +521,10 @@ namespace BeldeTorLight150A
 			}
 			for (int j = 1; j < 9; j++)
 			{
-				num = array[j];
-				num += comb1 * 1000;
-				d_Display_c[j] = num.ToString().Trim();
-				if (array[j] == 10001)
+				d_set = number_c[j];
+				d_set += comb1 * 1000;
+				d_Display_c[j] = d_set.ToString().Trim();
+				if (number_c[j] == 10001)
 				{
 					d_Display_c[j] = "";
 				}
@@ -611,7 +611,7 @@ namespace BeldeTorLight150A
 		/// </summary>
 		private void Batch_finished()
 		{
-			int num = mot_Comb3 * 100;
+			int back_num = mot_Comb3 * 100;
 			for (int i = 1; i <= 1000; i++)
 			{
 				bTN[i] = 0;
@@ -627,25 +627,25 @@ namespace BeldeTorLight150A
 				}
 			}
 			string tabNumStr = "tabPage" + mot_Comb3.ToString();
-			foreach (TabPage tabPage2 in TabControl1.TabPages)
+			foreach (TabPage tabPage in TabControl1.TabPages)
 			{
 				if (mot_Comb3 == 0)
 				{
 					break;
 				}
-				foreach (Control control2 in tabPage2.Controls)
+				foreach (Control control in tabPage.Controls)
 				{
-					if (control2 is Button && control2.Text != "決定")
+					if (control is Button && control.Text != "決定")
 					{
-						control2.BackColor = Color.Salmon;
+						control.BackColor = Color.Salmon;
 					}
 				}
-				if (tabPage2.Name == tabNumStr)
+				if (tabPage.Name == tabNumStr)
 				{
 					break;
 				}
 			}
-			for (int j = 1; j <= num; j++)
+			for (int j = 1; j <= back_num; j++)
 			{
 				bTN[j] = 1;
 			}
@@ -761,11 +761,11 @@ namespace BeldeTorLight150A
 
 		private void Secondary_Num_Capture()
 		{
-			Screen allScreen = Screen.AllScreens[1];
-			int x = allScreen.Bounds.X;
-			int y = allScreen.Bounds.Y;
-			int width = allScreen.Bounds.Width;
-			int height = allScreen.Bounds.Height;
+			Screen secScreen = Screen.AllScreens[1];
+			int x = secScreen.Bounds.X;
+			int y = secScreen.Bounds.Y;
+			int width = secScreen.Bounds.Width;
+			int height = secScreen.Bounds.Height;
 			using (Bitmap bitmap = new Bitmap(width, height))
 			{
 				using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -773,17 +773,17 @@ namespace BeldeTorLight150A
 					graphics.CopyFromScreen(new Point(x, y), new Point(0, 0), bitmap.Size);
 					graphics.Dispose();
 					string applicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-					string path = Path.Combine(applicationBase, "imgPS.jpg");
-					string path2 = Path.Combine(up_path, "番号案内.jpg");
+					string FileName1 = Path.Combine(applicationBase, "imgPS.jpg");
+					string FileName2 = Path.Combine(up_path, "番号案内.jpg");
 					// The local copy feeds pictureBox3. The copy to the shared folder is written
 					// only when notification is on, and a failure there only shows a message.
-					bitmap.Save(path, ImageFormat.Jpeg);
-					pictureBox3.ImageLocation = path;
+					bitmap.Save(FileName1, ImageFormat.Jpeg);
+					pictureBox3.ImageLocation = FileName1;
 					if (mot_Comb10 == 1)
 					{
 						try
 						{
-							bitmap.Save(path2, ImageFormat.Jpeg);
+							bitmap.Save(FileName2, ImageFormat.Jpeg);
 						}
 						catch (Exception)
 						{
@@ -797,11 +797,11 @@ namespace BeldeTorLight150A
 
 		private void Primary_Num_Capture()
 		{
-			Screen allScreen = Screen.AllScreens[0];
-			int x = allScreen.Bounds.X;
-			int y = allScreen.Bounds.Y;
-			int width = allScreen.Bounds.Width;
-			int height = allScreen.Bounds.Height;
+			Screen priScreen = Screen.AllScreens[0];
+			int x = priScreen.Bounds.X;
+			int y = priScreen.Bounds.Y;
+			int width = priScreen.Bounds.Width;
+			int height = priScreen.Bounds.Height;
 			using (Bitmap bitmap = new Bitmap(width, height))
 			{
 				using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -809,15 +809,15 @@ namespace BeldeTorLight150A
 					graphics.CopyFromScreen(new Point(x, y), new Point(0, 0), bitmap.Size);
 					graphics.Dispose();
 					string applicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-					string path = Path.Combine(applicationBase, "imgPS.jpg");
-					string path2 = Path.Combine(up_path, "番号案内.jpg");
-					bitmap.Save(path, ImageFormat.Jpeg);
-					pictureBox3.ImageLocation = path;
+					string FileName1 = Path.Combine(applicationBase, "imgPS.jpg");
+					string FileName2 = Path.Combine(up_path, "番号案内.jpg");
+					bitmap.Save(FileName1, ImageFormat.Jpeg);
+					pictureBox3.ImageLocation = FileName1;
 					if (mot_Comb10 == 1)
 					{
 						try
 						{
-							bitmap.Save(path2, ImageFormat.Jpeg);
+							bitmap.Save(FileName2, ImageFormat.Jpeg);
 						}
 						catch (Exception)
 						{
@@ -1071,11 +1071,11 @@ namespace BeldeTorLight150A
 			configBoard.strRestart = reStart_value;
 			configBoard.intComb12 = mot_Comb12;
 			configBoard.ShowDialog(this);
-			string text = configBoard.strCome1 + "　" + configBoard.strCome2;
-			string text2 = configBoard.strCome4 + "　" + configBoard.strCome5;
+			string str = configBoard.strCome1 + "　" + configBoard.strCome2;
+			string str1 = configBoard.strCome4 + "　" + configBoard.strCome5;
 			textBox10.Text = configBoard.strCome0;
-			textBox11.Text = text;
-			textBox12.Text = text2;
+			textBox11.Text = str;
+			textBox12.Text = str1;
 			// The preset count is reapplied only when it changed, because Batch_finished clears
 			// all progress.
 			if (mot_Comb3 != configBoard.intComb3)

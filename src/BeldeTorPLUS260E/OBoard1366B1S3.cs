@@ -386,14 +386,14 @@ namespace BeldeTorPLUS260E
                 }
             }
             Comb01 = int.Parse(ST_number[2]);
-            int aa = d_MAX_num;
+            int numwithFlag = d_MAX_num;
             // For example, prefix 3 and highest called number 45 give "3045".
-            aa += Comb01 * 1000;
-            d_Display_c[0] = aa.ToString().Trim();
-            int ss000 = d_MAX_num % 1000;
-            int ss0 = d_MAX_num / 1000;
+            numwithFlag += Comb01 * 1000;
+            d_Display_c[0] = numwithFlag.ToString().Trim();
+            int ketaMod1000 = d_MAX_num % 1000;
+            int kuriagaru = d_MAX_num / 1000;
             // 最大値が１０００以下で０の場合（最大値のリセット時）最大値欄を空にする
-            if (ss000 == 0 && ss0 < 1)
+            if (ketaMod1000 == 0 && kuriagaru < 1)
             {
                 d_Display_c[0] = "";
 
@@ -408,7 +408,7 @@ namespace BeldeTorPLUS260E
         private void d_set_wait()
         {
             int[] d_run = new int[4];
-            int gg, cc;
+            int num, count;
             for (int j = 1; j <= 3; j++)
             {
                 // 10000 is an "empty" marker. It sorts after every real number (at most 1000) and
@@ -417,19 +417,19 @@ namespace BeldeTorPLUS260E
                 BF_Display_c[j] = d_Display_c[j];
             }
             d_run[0] = 0;
-            gg = d_MAX_num;
-            cc = 1;
-            while (gg > 0 & cc < 4)
+            num = d_MAX_num;
+            count = 1;
+            while (num > 0 & count < 4)
             {
-                if (bTN[gg] == 0)
+                if (bTN[num] == 0)
                 {
-                    d_run[cc] = gg;
+                    d_run[count] = num;
                 }
-                if (bTN[gg] == 0)
+                if (bTN[num] == 0)
                 {
-                    cc++;
+                    count++;
                 }
-                gg--;
+                num--;
             }
 
             // d_run[0] stays 0 and sorts first, so slots 1 to 3 hold the found numbers ascending,
@@ -439,9 +439,9 @@ namespace BeldeTorPLUS260E
 
             for (int i = 3; i >= 1; i--)
             {
-                gg = d_run[i];
-                gg += Comb01 * 1000;
-                d_Display_c[i] = gg.ToString().Trim();
+                num = d_run[i];
+                num += Comb01 * 1000;
+                d_Display_c[i] = num.ToString().Trim();
                 if (d_run[i] == 10000)
                 {
                     d_Display_c[i] = "";
@@ -458,21 +458,21 @@ namespace BeldeTorPLUS260E
         /// </summary>
         private void wait_No9()
         {
-            int gg, cc;
-            gg = d_MAX_num;
-            cc = 1;
+            int num, count;
+            num = d_MAX_num;
+            count = 1;
             overNUM = 0;
-            while (gg > 0 & cc < 5)
+            while (num > 0 & count < 5)
             {
-                if (bTN[gg] == 0 && cc == 4)
+                if (bTN[num] == 0 && count == 4)
                 {
-                    overNUM = gg;
+                    overNUM = num;
                 }
-                if (bTN[gg] == 0)
+                if (bTN[num] == 0)
                 {
-                    cc++;
+                    count++;
                 }
-                gg--;
+                num--;
             }
             if (overNUM != 0)
             {
@@ -545,11 +545,11 @@ namespace BeldeTorPLUS260E
         /// </summary>
         private void Batch_finished()
         {
-            int kk;
+            int back_num;
             int cnt1;
-            string str8;
+            string tabNumStr;
 
-            kk = (mot_Comb3) * 100;
+            back_num = (mot_Comb3) * 100;
 
             for (int j = 1; j <= 1000; j++)
             {
@@ -568,7 +568,7 @@ namespace BeldeTorPLUS260E
                 }
             }
 
-            str8 = "tabPage" + mot_Comb3;
+            tabNumStr = "tabPage" + mot_Comb3;
             foreach (var item in TabControl1.TabPages)
             {
                 var panel = (TabPage)item;
@@ -585,12 +585,12 @@ namespace BeldeTorPLUS260E
                         cc.BackColor = Color.Salmon;
                     }
                 }
-                if (panel.Name == str8)
+                if (panel.Name == tabNumStr)
                 {
                     break;
                 }
             }
-            for (cnt1 = 1; cnt1 <= kk; cnt1++)
+            for (cnt1 = 1; cnt1 <= back_num; cnt1++)
             {
                 bTN[cnt1] = 1;
             }

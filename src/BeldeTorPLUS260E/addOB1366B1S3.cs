@@ -248,15 +248,15 @@ namespace BeldeTorPLUS260E
         /// </summary>
         private void main_readdataSet()
         {
-            string[] fontS = new string[5];
+            string[] sub_line = new string[5];
             // カレントフォルダの取得
             string textDir = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
             // フォント名
-            fontS[1] = main_subline[1];
-            fontS[2] = main_subline[2];
-            fontS[3] = main_subline[3];
-            fontS[4] = main_subline[4];
+            sub_line[1] = main_subline[1];
+            sub_line[2] = main_subline[2];
+            sub_line[3] = main_subline[3];
+            sub_line[4] = main_subline[4];
 
             // 起動番号
             ST_number[1] = main_subline[15].Substring(2);
@@ -445,27 +445,27 @@ namespace BeldeTorPLUS260E
             comb01 = int.Parse(ST_number[2]);
 
             // ブレーク番号用ワーク1
-            int time;
+            int numwithFlag;
             // Break_num is the length of the unbroken run of confirmed numbers starting at 1. The
             // downward loop leaves it at one below the lowest unconfirmed slot. Because bTN[1001]
             // is always 0, the result is at most 1000. For example, if 1 to 5 are confirmed and 6
             // is not, Break_num is 5. With thousands digit 2, the board shows "2005".
-            time = Break_num;
+            numwithFlag = Break_num;
             // comb01 adds the thousands digit from the ini, so the board number is comb01 * 1000 +
             // slot.
-            time += comb01 * 1000;
+            numwithFlag += comb01 * 1000;
 
             // 次の表示番号を作成
-            d_Display_c[0] = time.ToString().Trim();
+            d_Display_c[0] = numwithFlag.ToString().Trim();
 
             // エラー回避
-            int inttimeR;
-            int inttimeD;
-            inttimeR = Break_num % 1000;
-            inttimeD = Break_num / 1000;
+            int ketaMod1000;
+            int kuriagaru;
+            ketaMod1000 = Break_num % 1000;
+            kuriagaru = Break_num / 1000;
             // True only when Break_num is 0, meaning number 1 is not yet confirmed. The slot then
             // shows blank instead of the thousands digit plus zero.
-            if (inttimeR == 0 && inttimeD < 1)
+            if (ketaMod1000 == 0 && kuriagaru < 1)
             {
                 d_Display_c[0] = "";
             }
@@ -478,7 +478,7 @@ namespace BeldeTorPLUS260E
         private void d_set_wait()
         {
             // 待ち番号操作用の定義
-            int time, intCount;
+            int d_set, intCount;
             // brkn[0] is kept as 0 and brkn[1..4] hold the confirmed numbers found after the
             // unbroken run. 10001 marks an empty slot and sorts after every real number.
             int[] brk = new int[4];
@@ -497,31 +497,31 @@ namespace BeldeTorPLUS260E
             brkn[0] = 0;
 
             // 配列brkn２番目から
-            time = Break_num + 1;
+            d_set = Break_num + 1;
             // Scanning stops after four finds. The fourth is used only to detect that more numbers
             // are waiting than the three slots can show.
             intCount = 1;
 
 
             // おそらく、配列パターンは4の固定で進む
-            while (time <= 1000 && intCount < 5)
+            while (d_set <= 1000 && intCount < 5)
             {
                 // Slots are visited in ascending order, so brkn[1..4] are filled in ascending
                 // order.
-                if (bTN[time] == 1)
+                if (bTN[d_set] == 1)
                 {
                     // 数値格納
-                    brkn[intCount] = time;
+                    brkn[intCount] = d_set;
                 }
 
-                if (bTN[time] == 1)
+                if (bTN[d_set] == 1)
                 {
                     // 値格納後に +1
                     intCount += 1;
                 }
 
                 // 比較要素を進める
-                time += 1;
+                d_set += 1;
 
             }
 
@@ -561,11 +561,11 @@ namespace BeldeTorPLUS260E
             for (int i = 1; i < 4; i++)
             {
                 // 次の案内番号を表示Buttonに表示する
-                time = brkn[i];
+                d_set = brkn[i];
                 // Same thousands offset as slot 0. Empty markers are blanked on the next line, so
                 // 10001 never reaches the board.
-                time += comb01 * 1000;
-                d_Display_c[i] = time.ToString().Trim();
+                d_set += comb01 * 1000;
+                d_Display_c[i] = d_set.ToString().Trim();
                 if (brkn[i] == 10001)
                 {
                     // エラー回避
@@ -650,13 +650,13 @@ namespace BeldeTorPLUS260E
         private void Batch_finished()
         {
             // mot_Comb3 is counted in hundreds. For example, 2 pre-confirms numbers 1 to 200.
-            int comb096 = mot_Comb3 * 100;
+            int back_num = mot_Comb3 * 100;
 
             // bTNを初期化
-            for (int zero = 1; zero <= 1000; zero++)
+            for (int i = 1; i <= 1000; i++)
             {
                 // Every number slot is reset first, so a batch change never keeps earlier marks.
-                bTN[zero] = 0;
+                bTN[i] = 0;
             }
 
             // 色フラグをクリア
@@ -699,10 +699,9 @@ namespace BeldeTorPLUS260E
                 }
 
                 // TabPage名 と 指定数値 が一致を確認
-                string hairetu = tp.Name;
                 // Tabs are coloured in tab order up to and including the one named "tabPage" plus
                 // mot_Comb3. If no tab has that name, all tabs are coloured.
-                if (hairetu == tabpage)
+                if (tp.Name == tabpage)
                 {
                     // 同値確認時 抜ける
                     break;
@@ -710,10 +709,10 @@ namespace BeldeTorPLUS260E
             }
 
             // bTN値を1へ
-            for (int one = 1; one <= comb096; one++)
+            for (int i = 1; i <= back_num; i++)
             {
                 // comb3項目 実装で1にしている
-                bTN[one] = 1;
+                bTN[i] = 1;
             }
 
             // dText 表示ワーク配列の初期化

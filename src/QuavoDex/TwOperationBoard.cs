@@ -252,13 +252,13 @@ namespace QuavoDex
 
         private void main_readdataSet() ////残りのコンフィグ項目セット
         {
-            string[] Lang_Data1 = new string[5];
+            string[] sub_line = new string[5];
             string startupPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;//フルパス
 
-            Lang_Data1[1] = main_subline[1];
-            Lang_Data1[2] = main_subline[2];
-            Lang_Data1[3] = main_subline[3];
-            Lang_Data1[4] = main_subline[4];
+            sub_line[1] = main_subline[1];
+            sub_line[2] = main_subline[2];
+            sub_line[3] = main_subline[3];
+            sub_line[4] = main_subline[4];
             Form_Color = main_subline[7].Substring(0, 1);//フォーム色
 
             // Lines 15 and 16 store a one-character flag first and the start number from character
@@ -356,25 +356,25 @@ namespace QuavoDex
             buttonName2 = buttonName.Substring(6);
 
             //状態によって処理分ける
-            int i32;
-            i32 = Int32.Parse(buttonName2);
+            int num;
+            num = Int32.Parse(buttonName2);
 
             // The first click marks the button (0 to 2). Clicking a marked or confirmed button
             // returns it to waiting (to 0). Confirmed numbers can therefore be reopened.
-            switch (bTN[i32])
+            switch (bTN[num])
             {
 
                 case 0:
                     ((Control)sender).BackColor = Color.Gold;//黄色
-                    bTN[i32] = 2;
+                    bTN[num] = 2;
                     break;
                 case 1:
                     ((Control)sender).BackColor = Color.AliceBlue;
-                    bTN[i32] = 0;
+                    bTN[num] = 0;
                     break;
                 case 2:
                     ((Control)sender).BackColor = Color.AliceBlue;
-                    bTN[i32] = 0;
+                    bTN[num] = 0;
                     break;
             }
             // Blinking the confirm button signals that marks are pending. u_diff = 1 lets
@@ -393,21 +393,21 @@ namespace QuavoDex
             buttonName2 = buttonName.Substring(6);
 
             //状態によって処理分ける
-            int i32;
-            i32 = Int32.Parse(buttonName2);
-            switch (bTN[i32])
+            int num;
+            num = Int32.Parse(buttonName2);
+            switch (bTN[num])
             {
                 case 0:
                     ((Control)sender).BackColor = Color.Gold;
-                    bTN[i32] = 2;
+                    bTN[num] = 2;
                     break;
                 case 1:
                     ((Control)sender).BackColor = Color.AliceBlue;
-                    bTN[i32] = 0;
+                    bTN[num] = 0;
                     break;
                 case 2:
                     ((Control)sender).BackColor = Color.AliceBlue;
-                    bTN[i32] = 0;
+                    bTN[num] = 0;
                     break;
             }
             // The same blink routine serves both groups. Only d_diff records the change for B.

@@ -851,7 +851,7 @@ namespace QuavoDexK
             BF_Display_c[0] = d_Display_c[0];    //一つ前の表示数列を作る
             d_MAX_num = 0;//表示場への案内数的理由最大値0
 
-            int d_MAX_str;
+            int numwithFlag;
             int iMAX_h;   //番号割れ対応「下三桁」
             int iMAX_q;  //番号割れ対応「上三桁」
 
@@ -871,9 +871,9 @@ namespace QuavoDexK
             //　案内用番号の復旧
             //**************************************
             comb1 = int.Parse(ST_number[2]);
-            d_MAX_str = d_MAX_num;
-            d_MAX_str = d_MAX_str + (comb1 * 1000);
-            d_Display_c[0] = d_MAX_str.ToString().Trim();
+            numwithFlag = d_MAX_num;
+            numwithFlag = numwithFlag + (comb1 * 1000);
+            d_Display_c[0] = numwithFlag.ToString().Trim();
            
             iMAX_h = d_MAX_num % 1000;  //下三桁
             iMAX_q = d_MAX_num / 1000;  //上三桁
