@@ -43,7 +43,6 @@ namespace BeldeTor100
             // puts it on the primary screen.
             if(iCount == 1)
             {
-                Screen sc = Screen.AllScreens[0];
             }
             else
             {

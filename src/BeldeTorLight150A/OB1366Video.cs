@@ -44,7 +44,6 @@ namespace BeldeTorLight150A
             // chooses the secondary screen (0) or the primary one.
             if (iCount == 1)
             {
-                System.Windows.Forms.Screen priScreen = System.Windows.Forms.Screen.AllScreens[0];
             }
             else
             {

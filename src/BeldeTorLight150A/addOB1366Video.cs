@@ -76,7 +76,6 @@ namespace BeldeTorLight150A
 			// puts them on the second screen and any other value on the primary one.
 			if (iCount == 1)
 			{
-				Screen allScreen = Screen.AllScreens[0];
 			}
 			else if (mot_Comb9 == 0)
 			{

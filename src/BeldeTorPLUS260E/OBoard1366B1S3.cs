@@ -80,7 +80,6 @@ namespace BeldeTorPLUS260E
             main_readdataSet();
             if (iCount == 1)
             {
-                Screen scr = Screen.AllScreens[0];
             }
             else
             {

@@ -59,7 +59,6 @@ namespace BeldeTorPLUS260E
             // クライアント機能
             if (iCount == 1)
             {
-                System.Windows.Forms.Screen scr = System.Windows.Forms.Screen.AllScreens[0];
             }
             else
             {
@@ -481,7 +480,6 @@ namespace BeldeTorPLUS260E
             int d_set, intCount;
             // brkn[0] is kept as 0 and brkn[1..4] hold the confirmed numbers found after the
             // unbroken run. 10001 marks an empty slot and sorts after every real number.
-            int[] brk = new int[4];
             int[] brkn = new int[5];
 
             // ワークスペースを初期化

@@ -67,7 +67,6 @@ namespace QuavoDex
             if (iCount == 1)
             {
                 // With a single monitor, both display forms keep their default start position.
-                var secondaryScreen = Screen.AllScreens[0];
             }
             else
             {
